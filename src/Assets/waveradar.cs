@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class waveradar : MonoBehaviour
+{
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+}
