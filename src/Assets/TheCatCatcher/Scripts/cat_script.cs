@@ -9,7 +9,6 @@ public class cat_script : MonoBehaviour
 		// Caught: the dragon goes once the catch is over
 		if (mydeath && giroscope.cat_active)
 		{
-			mydeath = false;
 			gameObject.SetActive(false);
 		}
 	}
