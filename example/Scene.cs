@@ -7,7 +7,7 @@ public class Scene
 {
 	public const float Frame = 0.02f; // 50 frames a second
 
-	public readonly GameObject maincamera, intro_canvas, pokeball, radar, pokeball_model, cat;
+	public readonly GameObject intro_canvas, radar, pokeball_model, cat;
 	public readonly intro intro;
 	public readonly ball_script ball;
 
@@ -20,7 +20,7 @@ public class Scene
 		cat = new GameObject("cat") { tag = "cats", active = false };
 		cat.AddComponent<cat_script>();
 
-		maincamera = new GameObject("maincamera");
+		var maincamera = new GameObject("maincamera");
 		maincamera.AddComponent<AudioSource>();
 		maincamera.AddComponent<camera_view1>();
 		maincamera.AddComponent<giroscope>().cat = cat;
@@ -35,7 +35,7 @@ public class Scene
 		intro.text_start = new GameObject("text_start").AddComponent<Text>();
 		intro.img_support = new GameObject("img_support").AddComponent<Image>();
 
-		pokeball = new GameObject("pokeball");
+		var pokeball = new GameObject("pokeball");
 		pokeball.AddComponent<AudioSource>();
 		ball = Art(pokeball.AddComponent<ball_script>());
 		ball.maincamera = maincamera;
