@@ -104,9 +104,7 @@ public class CatchTests : Play
 	[Fact]
 	public void A_catch_spends_a_pokeball_and_opens_the_caught_screen()
 	{
-		FirstDragon();
-		LookAtDragon();
-		scene.Tap("button_ball");
+		Catch();
 		Assert.Equal(10, PlayerPrefs.GetFloat("poketballs"));
 		scene.Wait(3.6f);
 		Assert.False(ball_script.caught_cat);
@@ -121,9 +119,7 @@ public class CatchTests : Play
 	[Fact]
 	public void Looking_away_cancels_the_catch()
 	{
-		FirstDragon();
-		LookAtDragon();
-		scene.Tap("button_ball");
+		Catch();
 		LookAtDragon(heading: 20);
 		scene.Wait(5.1f);
 		Assert.False(ball_script.caught_cat);
@@ -135,13 +131,6 @@ public class CatchTests : Play
 
 public class CaughtScreenTests : Play
 {
-	void Catch()
-	{
-		FirstDragon();
-		LookAtDragon();
-		scene.Tap("button_ball");
-	}
-
 	[Fact]
 	public void The_caught_screen_adds_the_dragon_to_the_collection()
 	{
@@ -164,10 +153,8 @@ public class CaughtScreenTests : Play
 	[Fact]
 	public void A_dragon_already_in_the_collection_says_so()
 	{
-		FirstDragon();
+		Catch();
 		PlayerPrefs.SetFloat($"cat_save_{Found:00}", 1);
-		LookAtDragon();
-		scene.Tap("button_ball");
 		Assert.Contains("  label: It is already in the collection", Said(() => scene.Wait(5.1f)));
 	}
 

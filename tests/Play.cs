@@ -44,6 +44,14 @@ public abstract class Play : IDisposable
 		scene.Wait(0.1f);
 	}
 
+	// Presses the ball with the first dragon in sight.
+	protected void Catch()
+	{
+		FirstDragon();
+		LookAtDragon();
+		scene.Tap("button_ball");
+	}
+
 	protected static int Found => (int)PlayerPrefs.GetFloat("cat_find");
 
 	public void Dispose() => File.Delete(prefs);
